@@ -1,0 +1,58 @@
+using com.pritarix.parsers;
+using Antlr4.Runtime.Misc;
+using static com.pritarix.parsers.GpxParser;
+using Antlr4.Runtime.Tree;
+
+namespace MagDataLib
+{
+    public class GpxDocumentListener : GpxParserBaseListener
+    {
+        int _countRtes = 0;
+        int _countRtePts = 0;
+        bool mIsCartesian = false;
+
+        public int CountRtes
+        {
+            get { return _countRtes; }
+            set { _countRtes = value; }
+        }
+        public int CountRtePts
+        {
+            get { return _countRtePts; }
+            set { _countRtePts = value; }
+        }
+
+        /// <summary>
+        /// Stays false until an extensions element containing the marker text has been walked.
+        /// </summary>
+        public bool IsCartesian { get => mIsCartesian; }
+
+
+        /// <summary>
+        /// A fresh listener per route counts only that route's points before they are added to the
+        /// running total.
+        /// </summary>
+        public override void EnterRteElement([NotNull] RteElementContext context)
+        {
+            var p = context as IParseTree;
+            GpxRteListener listener = new GpxRteListener();
+            ParseTreeWalker w = new ParseTreeWalker();
+            w.Walk(listener, p);
+            _countRtePts += listener.CountRtePts;
+            CountRtes += 1;
+        }
+        /// <summary>
+        /// Each extensions element overwrites the flag, so the last one entered decides it, even if
+        /// an earlier one set it true.
+        /// </summary>
+        public override void EnterExtensionsElement([NotNull] ExtensionsElementContext context)
+        {
+            var p = context as IParseTree;
+            GpxExtensionListener listener = new GpxExtensionListener();
+            ParseTreeWalker w = new ParseTreeWalker();
+            w.Walk(listener, p);
+            mIsCartesian = listener.mIsCartesian;
+        }
+
+    }
+}
