@@ -1,5 +1,3 @@
-using MagDataLib.Properties;
-using NETGeographic;
 using static MagDataLib.MagAlgorithms;
 
 namespace MagDataLib

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using static MagDataLib.MagDataTypes;
+using static MagDataLib.MagAlgorithms;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Data;
@@ -40,14 +41,14 @@ public partial class GeoSurveyStorage
 		int packetIndex = 0;
 		// Detection runs only while the layout or the rate is still unknown. Once mfamInfo holds
 		// both, later calls with the same mfamInfo skip straight to copying.
-		if (mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.UNSET || mfamInfo.mSensorHz == SensorHz.NONE) {
+		if (mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.IS_UNKNOWN || mfamInfo.mSensorHz == SensorHz.IS_UNKNOWN) {
 
 			myMemoryReader = new BinaryReader(new MemoryStream(fileBuffer));
 			_ = myMemoryReader.ReadBytes(20);
 
 			// Scanning stops as soon as both values are learned, so usually only the first few
 			// packet headers are read.
-			while ((mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.UNSET || mfamInfo.mSensorHz == SensorHz.NONE) && packetIndex < numberOfSensors)
+			while ((mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.IS_UNKNOWN || mfamInfo.mSensorHz == SensorHz.IS_UNKNOWN) && packetIndex < numberOfSensors)
 			{
 				byte[] packetHeaderBuffer = myMemoryReader.ReadBytes(24);
 				_ = GetMfamPacketInfo(packetHeaderBuffer, false, mfamInfo);
@@ -61,7 +62,7 @@ public partial class GeoSurveyStorage
 				// These fallbacks apply only to values still unset. Anything learned from the
 				// packets is kept, and the chosen sourceType just fills the gaps.
 				switch (mfamInfo.mSensorHz) {
-				case SensorHz.NONE:
+				case SensorHz.IS_UNKNOWN:
 					switch (sourceType) {
 					case MAGARROWII_2KHZ_DATA_SOURCE:
 						mfamInfo.mSensorHz = SensorHz.TWO_KHZ;
@@ -76,7 +77,7 @@ public partial class GeoSurveyStorage
 					break;
 				}
 				switch (mfamInfo.mSeparateOrCombinedSensors) {
-				case SeparateOrCombinedSensors.UNSET:
+				case SeparateOrCombinedSensors.IS_UNKNOWN:
 					switch (sourceType) {
 					case MAGARROWII_2KHZ_DATA_SOURCE:
 						mfamInfo.mSeparateOrCombinedSensors = SeparateOrCombinedSensors.COMBINED_SENSORS;
