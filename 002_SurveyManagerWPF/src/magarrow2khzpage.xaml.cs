@@ -114,7 +114,7 @@ namespace SurveyManagerWPF
 
         protected void Button_Click(object sender, RoutedEventArgs e)
         {
-
+            NavigationService.GoBack();
         }
     }
 
