@@ -344,7 +344,10 @@ create table events (id integer primary key, survey_id integer, dataset integer,
             return Invariant($"MFAM,{index},{packet.frameid},{packet.sysstat},{packet.mag1data},{packet.mag1stat},{packet.mag2data},{packet.mag2stat},{packet.auxsenx},{packet.auxseny},{packet.auxsenz},{packet.auxsent}");
         }
 
-        private static string FixedText(BinaryReader reader, int length)
+        /// <summary>
+        /// A text field of fixed length, up to its first NUL.
+        /// </summary>
+        internal static string FixedText(BinaryReader reader, int length)
         {
             return Encoding.UTF8.GetString(reader.ReadBytes(length)).Split('\0')[0];
         }

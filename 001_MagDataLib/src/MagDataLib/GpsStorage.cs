@@ -1,5 +1,4 @@
 using System.Data.SQLite;
-using System.Text;
 
 namespace MagDataLib
 {
@@ -21,7 +20,7 @@ namespace MagDataLib
             int size = reader.ReadInt32();
             ulong counter = reader.ReadUInt64();
             double gpsTime = reader.ReadDouble();
-            string sentence = Encoding.ASCII.GetString(reader.ReadBytes(size - 24)).Split('\0')[0];
+            string sentence = GeoSurveyStorage.FixedText(reader, size - 24);
             string source = sentence.TrimStart('$').Split(',')[0];
             Execute("insert into gps (survey_id, dataset, counter, double_time, source, tie_in, sentence) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                 surveyId, datasetId, (long)counter, gpsTime, source, tieIn, sentence);
