@@ -210,7 +210,8 @@ namespace MagDataLib.Tests
             file.Write(new byte[100]);
             File.WriteAllBytes(FilePath("devkit.bin"), file.ToArray());
 
-            Assert.Equal(0, storage.ImportDevKitBinaryData(new[] { FilePath("devkit.bin") }, "MFAMS", 1, 0, 100, out _));
+            Assert.Equal(0, storage.ImportDevKitBinaryData(new[] { FilePath("devkit.bin") }, "MFAMS", 1, 0, 100, out int readings));
+            Assert.Equal(80, readings);
 
             Assert.Equal("40,80", Scalar("select group_concat(first_record) from mag_arrays"));
             var block = new MemoryStream();

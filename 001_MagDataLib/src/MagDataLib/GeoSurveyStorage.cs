@@ -336,6 +336,7 @@ public partial class GeoSurveyStorage
 				firstRecordinDatabaseBlob += 40;
 
 				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, 40, 1, 40, sourceType, firstRecordinDatabaseBlob);
+				batchImportedSensors += 40;
 				numberBytesRead = binaryFileReader.Read(readBuffer, 0, 84);
 			} while (true);
 		}
