@@ -15,6 +15,13 @@ namespace MagDataLib.Tests
 
         private uint[] ReportedIds => Reported.Select(e => e.Id).ToArray();
 
+        private byte[] StoredBlock(string sql)
+        {
+            var block = new MemoryStream();
+            new DeflateStream(new MemoryStream((byte[])Scalar(sql)), CompressionMode.Decompress).CopyTo(block);
+            return block.ToArray();
+        }
+
         [Fact]
         public void CombinedMagArrowRecordingIsStoredWithItsTimingAndEvents()
         {
@@ -106,13 +113,47 @@ namespace MagDataLib.Tests
 
             Assert.Equal(3, imported);
             Assert.Equal("3,50," + entrySize, Scalar("select count || ',' || first_record || ',' || entry_size from mag_arrays"));
-            var block = new MemoryStream();
-            new DeflateStream(new MemoryStream((byte[])Scalar("select data from mag_arrays")), CompressionMode.Decompress).CopyTo(block);
+            byte[] block = StoredBlock("select data from mag_arrays");
             Assert.Equal(1024 * entrySize, block.Length);
-            var reader = new BinaryReader(new MemoryStream(block.ToArray(), entrySize, entrySize));
+            var reader = new BinaryReader(new MemoryStream(block, entrySize, entrySize));
             double secondReading = source == "G864" ? new MagDataTypes.Timestamped860(reader).indexedMagData.magData.mMag0.m_dField : new MagDataTypes.MagStationDatum(reader).mMag1Data;
             Assert.Equal(48001, secondReading);
             Assert.Equal(new uint[] { 0x01000009 }, ReportedIds);
+        }
+
+        [Fact]
+        public void UncompressedMfamRecordsAreStoredEachInItsOwnEntry()
+        {
+            var storage = NewProject("MFAMS");
+            var recording = new Recording().Header("Field", 1, MagArrow);
+            for (uint i = 0; i < 1030; i++)
+            {
+                recording.MfamPacket(MagDataTypes.GM_MFAM_INDEXED_SPI_W_HEADER, 20 + i, 5000 + i, Recording.Combined);
+            }
+
+            Assert.Equal(0, Import(storage, "MFAMS", recording, out int imported));
+
+            Assert.Equal(1030, imported);
+            Assert.Equal("1024,20,24;6,1044,24", Scalar("select group_concat(count || ',' || first_record || ',' || entry_size, ';') from mag_arrays"));
+            // a condensed entry is the record's 24-byte packet
+            var packet = MagAlgorithms.ReadMfamSpiPacket(new BinaryReader(new MemoryStream(StoredBlock("select data from mag_arrays order by id"), 24, 24)));
+            Assert.Equal(5001u, packet.mag1data);
+        }
+
+        [Fact]
+        public void EachRecordingOfOneImportIsFiledUnderTheProjectOfItsHeader()
+        {
+            var storage = NewProject("MFAMS");
+            string[] files =
+            {
+                new Recording().Header("East", 1, MagArrow).MfamArray(Recording.MfamCondensed, 1, Recording.Combined, 5).Save(FilePath("east.bin")),
+                new Recording().Header("West", 1, MagArrow).MfamArray(Recording.MfamCondensed, 1, Recording.Combined, 5).Save(FilePath("west.bin")),
+            };
+
+            Assert.Equal(0, storage.ImportSurveyData(files, "MFAMS", FilePath("import.log"), -1, 1000, 1, 0, 100, Report, out int imported));
+
+            Assert.Equal(10, imported);
+            Assert.Equal("East,West", Scalar("select group_concat(p.code) from mag_arrays m join surveys s on s.id = m.survey_id join projects p on p.id = s.project_id"));
         }
 
         [Theory]
@@ -209,16 +250,17 @@ namespace MagDataLib.Tests
             }
             file.Write(new byte[100]);
             File.WriteAllBytes(FilePath("devkit.bin"), file.ToArray());
+            // a file that is not there leaves no transaction open for the next import
+            Assert.Throws<FileNotFoundException>(() => storage.ImportDevKitBinaryData(new[] { FilePath("missing.bin") }, "MFAMS", 1, 0, 100, out _));
 
             Assert.Equal(0, storage.ImportDevKitBinaryData(new[] { FilePath("devkit.bin") }, "MFAMS", 1, 0, 100, out int readings));
             Assert.Equal(80, readings);
 
-            Assert.Equal("40,80", Scalar("select group_concat(first_record) from mag_arrays"));
-            var block = new MemoryStream();
-            new DeflateStream(new MemoryStream((byte[])Scalar("select data from mag_arrays order by id desc")), CompressionMode.Decompress).CopyTo(block);
+            Assert.Equal("0,24;40,24", Scalar("select group_concat(first_record || ',' || entry_size, ';') from mag_arrays"));
+            byte[] block = StoredBlock("select data from mag_arrays order by id desc");
             // each 32-byte record keeps its first 24 bytes
             Assert.Equal(960, block.Length);
-            Assert.Equal(41, block.ToArray()[24]);
+            Assert.Equal(41, block[24]);
             Assert.Equal("MFAMS", Scalar("select mag_type from projects where code = 'devkit'"));
         }
 

@@ -120,13 +120,26 @@ namespace MagDataLib.Tests
                 w.Write(count);
                 for (var i = 0; i < count; i++)
                 {
-                    w.Write(MagDataTypes.FRAMEID_MAG1_DATA_VALID_MASK);
-                    w.Write((ushort)0);
-                    w.Write(5000u + (uint)i);
-                    w.Write(magStatus);
-                    w.Write(new byte[14]);
+                    Packet(w, 5000u + (uint)i, magStatus);
                 }
             }));
+        }
+
+        /// <summary>
+        /// One uncompressed MFAM record: the packet index, then the packet.
+        /// </summary>
+        public Recording MfamPacket(uint type, ulong index, uint mag1, ushort magStatus)
+        {
+            return Record(type, Body(32, w => { w.Write(index); Packet(w, mag1, magStatus); }));
+        }
+
+        private static void Packet(BinaryWriter writer, uint mag1, ushort magStatus)
+        {
+            writer.Write(MagDataTypes.FRAMEID_MAG1_DATA_VALID_MASK);
+            writer.Write((ushort)0);
+            writer.Write(mag1);
+            writer.Write(magStatus);
+            writer.Write(new byte[14]);
         }
 
         public string Save(string path)

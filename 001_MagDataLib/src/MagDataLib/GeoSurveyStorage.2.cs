@@ -130,7 +130,10 @@ namespace MagDataLib
                 var magF1024Data = new byte[MAG_ARRAY_COUNT * sizeOf1024Entry];
 
                 //transaction - avoid creating a bunch of temp files that prevent the workspace from re-opening
-                var transaction = this.mDbConnection.BeginTransaction();
+                using var transaction = this.mDbConnection.BeginTransaction();
+                // A survey id from the caller is kept for every dataset; -1 lets each dataset
+                // header find or create one.
+                bool allowKeepingSurvey = iSurveyId != -1;
 
                 // Files are read in the given order inside one transaction. Per-file state is set
                 // up below. The GPS and PPS counters, the record count and the dataset count
@@ -148,9 +151,6 @@ namespace MagDataLib
                     // / 1,000,000 + 10 = 11.
                     long progressPartSize = totalBytes / 50;
                     long progressBytesSoFar = progressPartSize;
-                    // A survey id from the caller is kept for every dataset; -1 lets each dataset
-                    // header find or create one.
-                    bool allowKeepingSurvey = iSurveyId != -1;
 
                     bool readingFinished;
 
@@ -379,10 +379,8 @@ namespace MagDataLib
 #pragma warning disable IDE0230 // Use UTF-8 string literal
                                         var str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(NAME_FIELD_LENGTH));
 #pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        // The name ends at the first NUL. If the 16 bytes hold no
-                                        // NUL, IndexOf gives -1, Math.Max turns that into 0, and
-                                        // the name comes out empty rather than 16 characters long.
-                                        projectName = str.Substring(0, Math.Max(0, str.IndexOf('\0')));
+                                        // The name ends at the first NUL, or fills all 16 bytes.
+                                        projectName = str.Split('\0')[0];
                                         reader0.ReadBytes(NAME_FIELD_LENGTH);//survey name stored in the file is not used
 
                                         // The dataset count sits at bytes 40 to 43 and, with the
@@ -405,16 +403,16 @@ namespace MagDataLib
 #pragma warning disable IDE0230 // Use UTF-8 string literal
                                         str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(TIME_STAMP_FIELD_LENGTH));//Start time for initial GPS measurement
 #pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetGpsStartTimeString = str.Substring(0, Math.Max(0, str.IndexOf('\0')));
+                                        datasetGpsStartTimeString = str.Split('\0')[0];
 #pragma warning disable IDE0230 // Use UTF-8 string literal
                                         str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(TIME_STAMP_FIELD_LENGTH));//End time for initial GPS measurement
 #pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetGpsFinishTimeString = str.Substring(0, Math.Max(0, str.IndexOf('\0')));
+                                        datasetGpsFinishTimeString = str.Split('\0')[0];
 
 #pragma warning disable IDE0230 // Use UTF-8 string literal
                                         str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(APP_NAME_FIELD_LENGTH)); //MagArrow, Loki, etc.
 #pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetEmbeddedAppName = str.Substring(0, Math.Max(0, str.IndexOf('\0')));
+                                        datasetEmbeddedAppName = str.Split('\0')[0];
 
                                         // A mismatched application name aborts only when
                                         // errorHandler returns false; otherwise the header is used
@@ -847,8 +845,22 @@ namespace MagDataLib
                                             readingFinished = false;
                                             break;
                                         }
-                                        dataBuffer.CopyTo(magF1024Data, magF1024Count * (long)SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER);
-                                        if (magF1024Count != 0)
+                                        // Each record fills one entry: the whole record, or its
+                                        // 24-byte packet when the entries are condensed.
+                                        Buffer.BlockCopy(dataBuffer, SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER - sizeOf1024Entry, magF1024Data, magF1024Count * sizeOf1024Entry, sizeOf1024Entry);
+                                        magF1024Count += 1;
+                                        ++processedRecordsCount;
+
+                                        // A full block is written at once, as for the other
+                                        // record types.
+                                        if (magF1024Count == MAG_ARRAY_COUNT)
+                                        {
+                                            mMagArrayStorage.InsertMagArrayRecord(magF1024Data, iSurveyId, currentDatasetId, 0, sizeOf1024Entry, isCondensedData, magF1024Count, sourceType, rtcCount);
+                                            magF1024Count = 0;
+                                        }
+                                        // Only the first record of a block goes on to its RTC
+                                        // count and the checks below.
+                                        if (magF1024Count != 1)
                                             break;
 
                                         //  recover rtc from config packet
@@ -1038,31 +1050,6 @@ namespace MagDataLib
                                                 break;
                                         }
 
-                                        magF1024Count += 1;
-
-                                        // A full block is treated as an unexpected condition here
-                                        // rather than written out. If errorHandler returns true,
-                                        // the count restarts at 0 and later entries overwrite the
-                                        // block from its start.
-                                        if (magF1024Count == MAG_ARRAY_COUNT)
-                                        {//HACK trap mis-init or recording very large data here!!!
-                                            if (
-                                                    !errorHandler
-                                                    (
-                                                        new AppImportException(IMPORT_ERROR_UNEXPECTED_CONDITION,
-                                                        "Unexpected condition in data import; type 01.  " +
-                                                        "This import cannot be completed. Report this message to Pritarix." +
-                                                        "This file cannot be imported.")
-                                                    )
-                                                )
-                                            {
-                                                errorLog.Close();
-                                                transaction.Rollback();
-                                                importResult = -1;
-                                                return importResult;
-                                            }
-                                            magF1024Count = 0;// otherwise write off the end of magF1024Data !!!
-                                        }
                                         break;
                                     }
                             }//end of switch (type) 

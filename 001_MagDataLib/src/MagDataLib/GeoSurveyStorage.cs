@@ -288,7 +288,7 @@ public partial class GeoSurveyStorage
 		int batchImportedSensors = 0;
 		// All files share one transaction, and Commit is reached only after every file has been
 		// read.
-		DbTransaction transaction = mDbConnection.BeginTransaction();
+		using DbTransaction transaction = mDbConnection.BeginTransaction();
 
 		// all the files
 		for (int fileIndex = 0; fileIndex < pathNames.Length; fileIndex++) {
@@ -333,9 +333,8 @@ public partial class GeoSurveyStorage
 					break;
 				}
 				// now add 960 byte blob with magRecordsInDatabaseBlob mag sensors to the array in the database
+				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, 24, 1, 40, sourceType, firstRecordinDatabaseBlob);
 				firstRecordinDatabaseBlob += 40;
-
-				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, 40, 1, 40, sourceType, firstRecordinDatabaseBlob);
 				batchImportedSensors += 40;
 				numberBytesRead = binaryFileReader.Read(readBuffer, 0, 84);
 			} while (true);
