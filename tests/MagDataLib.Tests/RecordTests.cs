@@ -13,6 +13,8 @@ namespace MagDataLib.Tests
 
             Assert.Equal((0x0100000Du, "PPS"), (import.Id, import.Message));
             Assert.Equal(0x02000001u, export.Id);
+            Exception thrown = Assert.Throws<AppImportException>((Action)(() => throw import));
+            Assert.Equal("PPS", thrown.Message);
             Assert.Throws<Exception>(() => new AppImportException(MagAppException.EXPORT_EXCEPTION_UNKNOWN_FAILURE, "wrong domain"));
             Assert.Throws<Exception>(() => new AppExportException(MagAppException.IMPORT_EXCEPTION_DOMAIN + 1, "wrong domain"));
         }

@@ -15,7 +15,7 @@ namespace MagDataLib
     /// Carries a numeric code instead of text; the top byte of the code names the domain and the
     /// lower 24 bits number the condition within it.
     /// </summary>
-    public class MagAppException
+    public class MagAppException : Exception
     {
         /// <summary>
         /// Masking a code gives its domain, e.g. IMPORT_EXCEPTION_INVALID_FILE_FORMAT is 0x0100000B
@@ -82,7 +82,7 @@ namespace MagDataLib
 
         //-----------------------------------------------
 
-        public string Message
+        public override string Message
         {
             get { return mMessage; }
         }
