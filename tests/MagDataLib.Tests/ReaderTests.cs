@@ -15,7 +15,7 @@ namespace MagDataLib.Tests
   <extensions><grid>Cartesian (X/Y)</grid></extensions>
   <rte>
     <name>Line 1</name>
-    <rtept lat=""52.5"" lon=""-1.25""><ele>80</ele></rtept>
+    <rtept lat=""52.5"" lon=""-1.25""><ele>80</ele><extensions><speed>4</speed></extensions></rtept>
     <rtept lat=""52.6"" lon=""-1.26""/>
     <rtept lat=""52.7"" lon=""-1.27""/>
   </rte>

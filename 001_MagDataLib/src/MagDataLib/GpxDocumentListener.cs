@@ -42,8 +42,7 @@ namespace MagDataLib
             CountRtes += 1;
         }
         /// <summary>
-        /// Each extensions element overwrites the flag, so the last one entered decides it, even if
-        /// an earlier one set it true.
+        /// Any extensions element holding the marker sets the flag; later ones without it keep it.
         /// </summary>
         public override void EnterExtensionsElement([NotNull] ExtensionsElementContext context)
         {
@@ -51,7 +50,7 @@ namespace MagDataLib
             GpxExtensionListener listener = new GpxExtensionListener();
             ParseTreeWalker w = new ParseTreeWalker();
             w.Walk(listener, p);
-            mIsCartesian = listener.mIsCartesian;
+            mIsCartesian |= listener.mIsCartesian;
         }
 
     }
