@@ -17,17 +17,18 @@ namespace SurveyManagerWPF
         {
             this.ShowsNavigationUI = false;
 
-            if (NavigationService != null)
+            // The page has a navigation service only once it is loaded; the one it was loaded
+            // into is kept, to unhook from when the page is unloaded.
+            NavigationService navigationService = null;
+            this.Loaded += (e, r) =>
             {
-                this.Loaded += (e, r) =>
-                {
-                    NavigationService.Navigating += new NavigatingCancelEventHandler(MyNavHandler);
-                };
-                this.Unloaded += (e, r) =>
-                {
-                    NavigationService.Navigating -= new NavigatingCancelEventHandler(MyNavHandler);
-                };
-            }
+                navigationService = NavigationService;
+                navigationService?.Navigating += new NavigatingCancelEventHandler(MyNavHandler);
+            };
+            this.Unloaded += (e, r) =>
+            {
+                navigationService?.Navigating -= new NavigatingCancelEventHandler(MyNavHandler);
+            };
         }
 
         /// <summary>
