@@ -34,7 +34,7 @@ public partial class GeoSurveyStorage
 		// The header is 20 bytes: 8 skipped, 8 for the first record number and 4 for the count.
 		// Each packet is 24 bytes. For a 500-byte buffer, (500 - 20) / 24 = 20, so any count above
 		// 20 is rejected before anything is copied.
-		if (numberOfSensors > (fileBuffer.Length - 20) / 24) {
+		if (numberOfSensors > (fileBuffer.Length - SIZEOF_MFAM_ARRAY_HEADER) / GM_SIZEOF_MFAM_SPI_PACKET) {
 			return -1;
 		}
 
@@ -44,13 +44,13 @@ public partial class GeoSurveyStorage
 		if (mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.IS_UNKNOWN || mfamInfo.mSensorHz == SensorHz.IS_UNKNOWN) {
 
 			myMemoryReader = new BinaryReader(new MemoryStream(fileBuffer));
-			_ = myMemoryReader.ReadBytes(20);
+			_ = myMemoryReader.ReadBytes(SIZEOF_MFAM_ARRAY_HEADER);
 
 			// Scanning stops as soon as both values are learned, so usually only the first few
 			// packet headers are read.
 			while ((mfamInfo.mSeparateOrCombinedSensors == SeparateOrCombinedSensors.IS_UNKNOWN || mfamInfo.mSensorHz == SensorHz.IS_UNKNOWN) && packetIndex < numberOfSensors)
 			{
-				byte[] packetHeaderBuffer = myMemoryReader.ReadBytes(24);
+				byte[] packetHeaderBuffer = myMemoryReader.ReadBytes(GM_SIZEOF_MFAM_SPI_PACKET);
 				_ = GetMfamPacketInfo(packetHeaderBuffer, false, mfamInfo);
 				packetIndex++;
 			}
@@ -104,7 +104,7 @@ public partial class GeoSurveyStorage
 				switch (sourceType) {
 				case MAGARROWII_2KHZ_DATA_SOURCE:
 				case MAGARROW_COMBINED_1KHZ_SOURCE:
-					if (!errorHandler(new AppImportException(0x1000003, "The import expects combined, single-sensor data, but the data found is dual-sensor data.This file cannot be imported."))) {
+					if (!errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_DATA_IS_DUAL_NOT_COMBINED, "The import expects combined, single-sensor data, but the data found is dual-sensor data.This file cannot be imported."))) {
 						return -1;
 					}
 					break;
@@ -138,7 +138,7 @@ public partial class GeoSurveyStorage
 					break;
 
 				case MAGARROW_DUAL_1KHZ_SOURCE:
-					if (!errorHandler(new AppImportException(0x1000004, "The import expects dual-sensor data, but the data is combined, single-sensor data.This file cannot be imported."))) {
+					if (!errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_DATA_IS_COMBINED_NOT_DUAL, "The import expects dual-sensor data, but the data is combined, single-sensor data.This file cannot be imported."))) {
 						return -1;
 					}
 					break;
@@ -167,7 +167,7 @@ public partial class GeoSurveyStorage
 			int numberToCopy = Math.Min(MAG_ARRAY_COUNT - magArrayCursor, packetsLeft);
 			// The source offset skips the 20-byte header. Both sides use 24-byte records, so
 			// packets land unchanged.
-			Buffer.BlockCopy(fileBuffer, (start * 24) + 20, magDataArray, magArrayCursor * 24, 24 * numberToCopy);
+			Buffer.BlockCopy(fileBuffer, (start * GM_SIZEOF_MFAM_SPI_PACKET) + SIZEOF_MFAM_ARRAY_HEADER, magDataArray, magArrayCursor * GM_SIZEOF_MFAM_SPI_PACKET, GM_SIZEOF_MFAM_SPI_PACKET * numberToCopy);
 			buffersAdded++;
 
 			// A block's first record number is taken only when the block starts empty. A block
@@ -187,7 +187,7 @@ public partial class GeoSurveyStorage
 			if (magArrayCursor == MAG_ARRAY_COUNT)
 			{
 				// magArrayStorage automatically compresses the blob
-				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, 24, 1, magArrayCursor, sourceType, firstMagRecordInDatabaseBlob);
+				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, GM_SIZEOF_MFAM_SPI_PACKET, 1, magArrayCursor, sourceType, firstMagRecordInDatabaseBlob);
 				// The same array is reused after storing. Because magArrayCursor is passed by ref,
 				// a partly filled block stays in magDataArray for the next call.
 				magArrayCursor = 0;
@@ -321,19 +321,19 @@ public partial class GeoSurveyStorage
 				// Each file record is 32 bytes, and only its first 24 are kept. A short read marks
 				// the end of the file and drops the partial block.
 				for (int i = 0; i < SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER; i++) {
-					numberBytesRead = binaryFileReader.Read(readBuffer, 0, 32);
-					if (numberBytesRead != 32) {
+					numberBytesRead = binaryFileReader.Read(readBuffer, 0, GM_SIZEOF_MFAM_SPI_PACKET_PLUS_DEVKIT_ANALOGS);
+					if (numberBytesRead != GM_SIZEOF_MFAM_SPI_PACKET_PLUS_DEVKIT_ANALOGS) {
 						fileDone = true;
 						break;
 					}
 					binaryFileBytesRead += numberBytesRead;
-					Buffer.BlockCopy(readBuffer, 0, magDataArray, i * 24, 24); // remove the time stamp bytes before saving to blob
+					Buffer.BlockCopy(readBuffer, 0, magDataArray, i * GM_SIZEOF_MFAM_SPI_PACKET, GM_SIZEOF_MFAM_SPI_PACKET); // remove the time stamp bytes before saving to blob
 				}
 				if (fileDone) {
 					break;
 				}
 				// now add 960 byte blob with magRecordsInDatabaseBlob mag sensors to the array in the database
-				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, 24, 1, 40, sourceType, firstRecordinDatabaseBlob);
+				mMagArrayStorage.InsertMagArrayRecord(magDataArray, iSurveyId, datasetRowId, 0, GM_SIZEOF_MFAM_SPI_PACKET, 1, 40, sourceType, firstRecordinDatabaseBlob);
 				firstRecordinDatabaseBlob += 40;
 				batchImportedSensors += 40;
 				numberBytesRead = binaryFileReader.Read(readBuffer, 0, 84);
@@ -485,7 +485,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 		SQLiteCommand sqlCommand = new (string.Format(CultureInfo.InvariantCulture, queryString, surveyId, datasetRowId), mDbConnection);
 
 		if (sqlCommand == null) {
-			_ = errorHandler(new AppImportException(0x100000a, "Internal resource error: could not allocate command to query PPS and GPS breaks. Data cannot be imported."));
+			_ = errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_RESOURCES_ERROR, "Internal resource error: could not allocate command to query PPS and GPS breaks. Data cannot be imported."));
 			return false;
 		}
 
@@ -495,7 +495,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 		SQLiteDataReader reader = sqlCommand.ExecuteReader(CommandBehavior.KeyInfo);
 		sqlCommand.Dispose();
 		if (reader == null) {
-			_ = errorHandler(new AppImportException(0x100000a, "Internal resource error: could not allocate reader for PPS/GPS break query. Data cannot be imported."));
+			_ = errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_RESOURCES_ERROR, "Internal resource error: could not allocate reader for PPS/GPS break query. Data cannot be imported."));
 			return false;
 		}
 
@@ -534,7 +534,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 			default:
 				// this means we have multiple breaks of both sort within a short time, so we aren't going to try to fix timing problems. The survey is corrupt and we won't mess with it. 
 				errorWriter.Write("The GPS has changed its time basis multiple times within a very brief time. Survey Manager will not attempt to sort out the timing issues in this survey data. Try to re-survey the data; contact Pritarix if you have questions about" + "this issue");
-				errorHandler(new AppImportException(0x100000f, "The GPS has changed its time basis multiple times within a very brief time. Survey Manager will not attempt to sort out the timing issues in this survey data. Try to re-survey the data; contact Pritarix if you have questions about" + "this issue"));
+				errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_TIME_BASIS_TOO_MANY_CHANGES, "The GPS has changed its time basis multiple times within a very brief time. Survey Manager will not attempt to sort out the timing issues in this survey data. Try to re-survey the data; contact Pritarix if you have questions about" + "this issue"));
 				return false;
 			}
 
@@ -599,7 +599,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 				sqlCommand = new SQLiteCommand(String.Format(CultureInfo.InvariantCulture, queryString, clockOffset, firstGpsType, secondGpsType, datasetRowId, surveyId, ppsFloor, ppsCeil, dataRate), mDbConnection);
 
 				if (sqlCommand == null) {
-					_ = errorHandler(new AppImportException(0x100000a, "Internal resource error: could not allocate command to query PPS and GPS break counts. Data cannot be imported."));
+					_ = errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_RESOURCES_ERROR, "Internal resource error: could not allocate command to query PPS and GPS break counts. Data cannot be imported."));
 					return false;
 				}
 
@@ -609,7 +609,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 				SQLiteDataReader countReader = sqlCommand.ExecuteReader(CommandBehavior.KeyInfo);
 				sqlCommand.Dispose();
 				if (countReader == null) {
-					_ = errorHandler(new AppImportException(0x100000a, "Internal resource error: could not allocate count reader for PPS/GPS break query. Data cannot be imported."));
+					_ = errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_RESOURCES_ERROR, "Internal resource error: could not allocate count reader for PPS/GPS break query. Data cannot be imported."));
 					return false;
 				}
 
@@ -625,7 +625,7 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 						sqlCommand = new SQLiteCommand(string.Format(CultureInfo.InvariantCulture, queryString, theDelta, datasetRowId, surveyId, gpsFloor, gpsCeil, firstGpsType, secondGpsType), mDbConnection);
 
 						if (sqlCommand == null) {
-							_ = errorHandler(new AppImportException(0x100000a, "Internal resource error: could not create database command to adjust internal GPS timestamps. Data cannot be imported."));
+							_ = errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_RESOURCES_ERROR, "Internal resource error: could not create database command to adjust internal GPS timestamps. Data cannot be imported."));
 							return false;
 						}
 
@@ -636,13 +636,13 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 
 						if (recordsEntered > 0) {
 							errorWriter.WriteLine("{0} GPS timestamps adjusted during import or validation in dataset {1}.", recordsEntered, datasetRowId);
-							errorHandler(new AppImportException(0x100000e, "GPS records edited during import or validation. Review the import log file."));
+							errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_NOTIFY_EDITS, "GPS records edited during import or validation. Review the import log file."));
 						}
 						sqlCommand.Dispose();
 					}
 				} else {
 					errorWriter.WriteLine("Expected to adjust GPS timestamps during import, but no valid offset was found. Report this message to Pritarix.");
-					errorHandler(new AppImportException(0x100000e, "Expected to adjust GPS timestamps during import, but no valid offset was found. Report this message to Pritarix."));
+					errorHandler(new AppImportException(MagAppException.IMPORT_EXCEPTION_NOTIFY_EDITS, "Expected to adjust GPS timestamps during import, but no valid offset was found. Report this message to Pritarix."));
 				}
 				countReader.Close();
 				countReader.Dispose();
@@ -661,16 +661,16 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 
 		// Both section lists are gathered before any adjustment. RMC and GGA are queried and
 		// corrected separately, each against its own pair of sentence types.
-		if (!GetGpsSectionInfo(clockOffset, surveyId, datasetRowId, "GNRMC", "GPRMC", ref rmcSectionInfo, errorHandler, errorWriter)) {
+		if (!GetGpsSectionInfo(clockOffset, surveyId, datasetRowId, LocationDataTypes.GNRMC_STRING, LocationDataTypes.GPRMC_STRING, ref rmcSectionInfo, errorHandler, errorWriter)) {
 			return false;
 		}
-		if (!GetGpsSectionInfo(clockOffset, surveyId, datasetRowId, "GNGGA", "GPGGA", ref ggaSectionInfo, errorHandler, errorWriter)) {
+		if (!GetGpsSectionInfo(clockOffset, surveyId, datasetRowId, LocationDataTypes.GNGGA_STRING, LocationDataTypes.GPGGA_STRING, ref ggaSectionInfo, errorHandler, errorWriter)) {
 			return false;
 		}
-		if (!AdjustGpsSectionInfo(clockOffset, surveyId, datasetRowId, dataRate, "GNRMC", "GPRMC", ref rmcSectionInfo, errorHandler, errorWriter)) {
+		if (!AdjustGpsSectionInfo(clockOffset, surveyId, datasetRowId, dataRate, LocationDataTypes.GNRMC_STRING, LocationDataTypes.GPRMC_STRING, ref rmcSectionInfo, errorHandler, errorWriter)) {
 			return false;
 		}
-		if (!AdjustGpsSectionInfo(clockOffset, surveyId, datasetRowId, dataRate, "GNGGA", "GPGGA", ref ggaSectionInfo, errorHandler, errorWriter)) {
+		if (!AdjustGpsSectionInfo(clockOffset, surveyId, datasetRowId, dataRate, LocationDataTypes.GNGGA_STRING, LocationDataTypes.GPGGA_STRING, ref ggaSectionInfo, errorHandler, errorWriter)) {
 			return false;
 		}
 		return true;
@@ -691,9 +691,9 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 		}
 
 		if (eventSettingsCursor.MoveToNext()) {
-			// The survey's latest event is compared against a fixed code. A survey with no events
-			// counts as already set.
-			if (eventSettingsCursor.Code == 262165) {
+			// The survey's latest event is compared against the GPS fix-up event that SetPpsTimes
+			// writes. A survey with no events counts as already set.
+			if (eventSettingsCursor.Code == AppEventTypes.GM_EVENT_SURVEY_FIXUP_GPS) {
 				alreadySet = true;
 			}
 		} else {
