@@ -57,11 +57,11 @@ namespace MagDataLib
             const uint IMPORT_ERROR_PPS_ALIGNMENT = 0x0100000D;
             const uint IMPORT_ERROR_QUEUE_OVERFLOW = 0x0100000E;
 
-            bool firstGpsTime = true;
-            ulong firstGpsCountInFile = 0;
-            ulong gpsCountInFile = 0;
-            ulong ppsCountInFile = 0;
-            int prev1024RecordsInFileCount = 0;
+            bool firstPpsInDataset = true;
+            ulong lastPpsCount = 0;
+            ulong gpsRecordCount = 0;
+            ulong ppsRecordCount = 0;
+            int previousDatasetCount = 0;
             bool bNonMinorErrors = false;
             bool bGpsMissingError = false;
             int importResult = 0;
@@ -140,9 +140,9 @@ namespace MagDataLib
                 // tracking carry over from file to file.
                 for (var ctFile = 0; ctFile < pathNames.Length; ctFile++)
                 {
-                    var path0 = pathNames[ctFile];
-                    FileInfo fileInfo = new FileInfo(path0);
-                    errorLog.WriteLine("Start import: " + path0);
+                    var pathName = pathNames[ctFile];
+                    FileInfo fileInfo = new FileInfo(pathName);
+                    errorLog.WriteLine("Start import: " + pathName);
                     var totalBytes = fileInfo.Length;
                     // Progress is reported in steps of one fiftieth of the file. Each file maps
                     // its bytes onto the full start-to-end range, so with several files the
@@ -161,7 +161,7 @@ namespace MagDataLib
                     // The first record of every file must be a dataset header.
                     bool bExpectSurveyType = true;
 
-                    using (var file = new BinaryReader(File.OpenRead(path0)))
+                    using (var file = new BinaryReader(File.OpenRead(pathName)))
                     {
                         long pos = 0;
                         byte[] dataBuffer = new byte[20000];
@@ -171,7 +171,7 @@ namespace MagDataLib
 
                         uint datasetTimeTag = 0;
                         readingFinished = true;
-                        int surveyCountIn1024 = 0;
+                        int datasetCount = 0;
                         // Records that come before the first dataset header are stored under
                         // dataset -1.
                         long currentDatasetId = -1;
@@ -370,47 +370,47 @@ namespace MagDataLib
                                     }
                                     string projectName = null;
                                     {
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
                                         pos += bytesInBufferCount;
-                                        type = reader0.ReadUInt32();
-                                        size = reader0.ReadInt32();
+                                        type = recordReader.ReadUInt32();
+                                        size = recordReader.ReadInt32();
 
 #pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        var str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(NAME_FIELD_LENGTH));
+                                        var str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(NAME_FIELD_LENGTH));
 #pragma warning restore IDE0230 // Use UTF-8 string literal
                                         // The name ends at the first NUL, or fills all 16 bytes.
                                         projectName = str.Split('\0')[0];
-                                        reader0.ReadBytes(NAME_FIELD_LENGTH);//survey name stored in the file is not used
+                                        recordReader.ReadBytes(NAME_FIELD_LENGTH);//survey name stored in the file is not used
 
                                         // The dataset count sits at bytes 40 to 43 and, with the
                                         // survey, identifies the dataset row.
-                                        surveyCountIn1024 = reader0.ReadInt32();
+                                        datasetCount = recordReader.ReadInt32();
 
                                         // A changed dataset count starts PPS tracking over.
-                                        // prev1024RecordsInFileCount lives for the whole call and
+                                        // previousDatasetCount lives for the whole call and
                                         // starts at 0, so a header that carries the same count as
                                         // the one before it, even in the next file, does not reset
                                         // the tracking.
-                                        if (surveyCountIn1024 != prev1024RecordsInFileCount)
+                                        if (datasetCount != previousDatasetCount)
                                         {
                                             //found a new dataset in the file
-                                            firstGpsTime = true;
-                                            firstGpsCountInFile = 0;
-                                            prev1024RecordsInFileCount = (int)surveyCountIn1024;
+                                            firstPpsInDataset = true;
+                                            lastPpsCount = 0;
+                                            previousDatasetCount = datasetCount;
                                         }
 
 #pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(TIME_STAMP_FIELD_LENGTH));//Start time for initial GPS measurement
+                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(TIME_STAMP_FIELD_LENGTH));//Start time for initial GPS measurement
 #pragma warning restore IDE0230 // Use UTF-8 string literal
                                         datasetGpsStartTimeString = str.Split('\0')[0];
 #pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(TIME_STAMP_FIELD_LENGTH));//End time for initial GPS measurement
+                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(TIME_STAMP_FIELD_LENGTH));//End time for initial GPS measurement
 #pragma warning restore IDE0230 // Use UTF-8 string literal
                                         datasetGpsFinishTimeString = str.Split('\0')[0];
 
 #pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: reader0.ReadBytes(APP_NAME_FIELD_LENGTH)); //MagArrow, Loki, etc.
+                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(APP_NAME_FIELD_LENGTH)); //MagArrow, Loki, etc.
 #pragma warning restore IDE0230 // Use UTF-8 string literal
                                         datasetEmbeddedAppName = str.Split('\0')[0];
 
@@ -431,7 +431,7 @@ namespace MagDataLib
 
                                         // The time tag is the last field, at bytes 116 to 119. It
                                         // is cast to int when the dataset is added.
-                                        datasetTimeTag = reader0.ReadUInt32();
+                                        datasetTimeTag = recordReader.ReadUInt32();
                                     }
 
                                     //important!-these are *not* project names in RIP for the association tree:
@@ -566,19 +566,19 @@ namespace MagDataLib
                                             float instrumentVerticalOffset = 1.0F;
                                             float instrumentCourse = 1.0F;
 
-                                            var surveyId0 = (int)mSurveyStorage.InsertSurvey(
+                                            var newSurveyId = (int)mSurveyStorage.InsertSurvey(
                                             currentProjectId, surveyName, surveyName, MAGARROW_NAVIGATION_IS_ALWAYS_GPS, sensors, sensorVerticalSpacing, instrumentVerticalOffset, instrumentCourse, (int)dataRate, geoMod);
                                             // A negative id from InsertSurvey leaves iSurveyId at
                                             // -1.
-                                            if (surveyId0 >= 0)
-                                                iSurveyId = surveyId0;
+                                            if (newSurveyId >= 0)
+                                                iSurveyId = newSurveyId;
                                         }
                                     }
 
                                     currentDatasetId = -1;
                                     {
-                                        var cursor1 = MakeDatasetCursor();
-                                        if (cursor1 == null)
+                                        var datasetCursor = MakeDatasetCursor();
+                                        if (datasetCursor == null)
                                         {
                                             errorLog.Close();
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot allocate ""datasetCursor"""));
@@ -589,17 +589,17 @@ namespace MagDataLib
                                         // Datasets are matched by survey and by the dataset count
                                         // from the header, so an existing row is reused and no
                                         // second row is added.
-                                        if (cursor1.QueryForExport(iSurveyId, surveyCountIn1024)
-                                           && cursor1.MoveToNext())
+                                        if (datasetCursor.QueryForExport(iSurveyId, datasetCount)
+                                           && datasetCursor.MoveToNext())
                                         {
-                                            currentDatasetId = cursor1.RowId;
+                                            currentDatasetId = datasetCursor.RowId;
                                         }
-                                        cursor1.Close();
-                                        cursor1 = null;
+                                        datasetCursor.Close();
+                                        datasetCursor = null;
 
                                         if (currentDatasetId == -1)
                                         {
-                                            var datasetId = mDatasetStorage.InsertDataset(iSurveyId, surveyCountIn1024, datasetGpsStartTimeString, datasetGpsFinishTimeString, datasetEmbeddedAppName, (int)datasetTimeTag);
+                                            var datasetId = mDatasetStorage.InsertDataset(iSurveyId, datasetCount, datasetGpsStartTimeString, datasetGpsFinishTimeString, datasetEmbeddedAppName, (int)datasetTimeTag);
                                             // continue jumps to the while (true) test, so reading
                                             // goes on with the next record while currentDatasetId
                                             // stays -1. Records up to the next dataset header are
@@ -611,29 +611,28 @@ namespace MagDataLib
                                     }
                                     break;
                                 case GPS_RECORD:
-                                    // Counts over all files in this call despite its name. It
-                                    // decides whether PPS alignment runs and whether missing GPS
-                                    // is reported.
-                                    gpsCountInFile++;
+                                    // Counts over all files in this call. It decides whether
+                                    // PPS alignment runs and whether missing GPS is reported.
+                                    gpsRecordCount++;
                                     lastGpsDebugRecord = 1;//debug block test
                                     // The last argument marks tie-in records.
                                     mGpsStorage.ImportBinary(dataBuffer, iSurveyId, currentDatasetId, false);
                                     break;
                                 case GPS_TIE_IN_RECORD:
-                                    gpsCountInFile++;
+                                    gpsRecordCount++;
                                     lastGpsDebugRecord = 1;//debug block test
                                     mGpsStorage.ImportBinary(dataBuffer, iSurveyId, currentDatasetId, true);
                                     break;
                                 case PPS_RECORD:
                                     {
-                                        ppsCountInFile++;
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
-                                        reader0.ReadUInt32();
-                                        reader0.ReadInt32();
+                                        ppsRecordCount++;
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
+                                        recordReader.ReadUInt32();
+                                        recordReader.ReadInt32();
                                         // PPS layout: the 8-byte header, then a ulong PPS count at
                                         // byte 8 and a double GPS time at byte 16.
-                                        ulong ppsCount = reader0.ReadUInt64();
+                                        ulong ppsCount = recordReader.ReadUInt64();
                                         switch (sourceType)
                                         {
                                             case MAGARROW_COMBINED_1KHZ_SOURCE:
@@ -651,7 +650,7 @@ namespace MagDataLib
                                                 ppsCount += 2;
                                                 break;
                                         }
-                                        double gpsTime = reader0.ReadDouble();
+                                        double gpsTime = recordReader.ReadDouble();
                                         // lastGpsDebugRecord is set to 1 by every GPS or tie-in
                                         // record and cleared by every PPS. A PPS with no GPS
                                         // record since the previous PPS therefore has its GPS time
@@ -659,37 +658,36 @@ namespace MagDataLib
                                         if (lastGpsDebugRecord == 0)
                                             gpsTime++;
                                         lastGpsDebugRecord = 0;
-                                        if (firstGpsTime)
+                                        if (firstPpsInDataset)
                                         {
-                                            firstGpsTime = false;
-                                            firstGpsCountInFile = ppsCount;
+                                            firstPpsInDataset = false;
+                                            lastPpsCount = ppsCount;
                                         }
                                         else
                                         {
-                                            _ = (ppsCount - firstGpsCountInFile) % dataRate;
+                                            _ = (ppsCount - lastPpsCount) % dataRate;
                                         }
-                                        // After every PPS this holds the latest PPS count, not the
-                                        // first one of the dataset.
-                                        firstGpsCountInFile = ppsCount;
+                                        // After every PPS this holds the latest PPS count.
+                                        lastPpsCount = ppsCount;
                                         mPpsStorage.InsertPps(iSurveyId, currentDatasetId, dataRate, ppsCount, gpsTime);
                                         break;
                                     }
                                 case INTERNAL_ERROR_RECORD:
                                     {
                                         // For explanations about internal errors see specification of MagArrow binary file format  (Table 5).
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
                                         // Layout: 8 header, 4 category, 4 code, 4 specific, 64
                                         // info, 8 internal state, 92 bytes in all. Every internal
                                         // error record is stored as an event before its category
                                         // is checked.
-                                        type = reader0.ReadUInt32();
-                                        size = reader0.ReadInt32();
-                                        uint category = reader0.ReadUInt32();
-                                        uint code = reader0.ReadUInt32();
-                                        uint specific = reader0.ReadUInt32();
-                                        byte[] info = reader0.ReadBytes(INTERNAL_ERROR_INFO_LENGTH);
-                                        ulong internalState = reader0.ReadUInt64();
+                                        type = recordReader.ReadUInt32();
+                                        size = recordReader.ReadInt32();
+                                        uint category = recordReader.ReadUInt32();
+                                        uint code = recordReader.ReadUInt32();
+                                        uint specific = recordReader.ReadUInt32();
+                                        byte[] info = recordReader.ReadBytes(INTERNAL_ERROR_INFO_LENGTH);
+                                        ulong internalState = recordReader.ReadUInt64();
 
                                         mEventStorage.InsertEvent(iSurveyId, currentDatasetId, internalState, category, code, specific, info);
 
@@ -706,16 +704,16 @@ namespace MagDataLib
                                 case LOKI_EMBEDDED_RECORD:
                                     {
                                         uint expectedSize = MagDataTypes.LOKI_EMBEDDED_DATA_SIZE;
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
-                                        type = reader0.ReadUInt32();
-                                        size = reader0.ReadInt32();
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
+                                        type = recordReader.ReadUInt32();
+                                        size = recordReader.ReadInt32();
                                         // The RTC count is taken from the first record of each
                                         // block only, at bytes 8 to 15, and the whole block is
                                         // stored under it. It is read before the size check, so a
                                         // wrong-size first record still sets it.
                                         if (magF1024Count == 0)
-                                            rtcCount = reader0.ReadUInt64();
+                                            rtcCount = recordReader.ReadUInt64();
 
                                         // A record of the wrong size is skipped with no log entry
                                         // and no error report.
@@ -746,12 +744,12 @@ namespace MagDataLib
                                 case MAGSTATION_RECORD:
                                     {
                                         uint expectedSize = MagDataTypes.MAGSTATION_EMBEDDED_DATA_SIZE;
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
-                                        type = reader0.ReadUInt32();
-                                        size = reader0.ReadInt32();
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
+                                        type = recordReader.ReadUInt32();
+                                        size = recordReader.ReadInt32();
                                         if (magF1024Count == 0)
-                                            rtcCount = reader0.ReadUInt64();
+                                            rtcCount = recordReader.ReadUInt64();
 
                                         if (size != expectedSize)
                                             break;
@@ -807,16 +805,16 @@ namespace MagDataLib
                                 case G864_RECORD:
                                     {
                                         const uint expectedSize = G864_RECORD_SIZE;
-                                        using var stream0 = new MemoryStream(dataBuffer, false);
-                                        using var reader0 = new BinaryReader(stream0);
-                                        type = reader0.ReadUInt32();
-                                        size = reader0.ReadInt32();
+                                        using var recordStream = new MemoryStream(dataBuffer, false);
+                                        using var recordReader = new BinaryReader(recordStream);
+                                        type = recordReader.ReadUInt32();
+                                        size = recordReader.ReadInt32();
                                         // Bytes 8 to 15 of a G864 record are passed over; its RTC
                                         // count sits at bytes 16 to 23.
-                                        reader0.ReadBytes(8);
+                                        recordReader.ReadBytes(8);
 
                                         if (magF1024Count == 0)
-                                            rtcCount = reader0.ReadUInt64();
+                                            rtcCount = recordReader.ReadUInt64();
 
                                         if (size != expectedSize)
                                             break;
@@ -866,17 +864,17 @@ namespace MagDataLib
                                         //  recover rtc from config packet
                                         byte[] configBuffer;
                                         {
-                                            using var stream0 = new MemoryStream(dataBuffer, false);
-                                            using var reader0 = new BinaryReader(stream0);
-                                            reader0.ReadBytes(8);
+                                            using var recordStream = new MemoryStream(dataBuffer, false);
+                                            using var recordReader = new BinaryReader(recordStream);
+                                            recordReader.ReadBytes(8);
                                             // The MFAM configuration packet follows the 8-byte
                                             // header, and its first 8 bytes hold the RTC count.
-                                            configBuffer = reader0.ReadBytes(MFAM_CONFIG_PACKET_SIZE);
+                                            configBuffer = recordReader.ReadBytes(MFAM_CONFIG_PACKET_SIZE);
                                         }
 
-                                        using var stream1 = new MemoryStream(configBuffer, false);
-                                        using var reader1 = new BinaryReader(stream1);
-                                        rtcCount = reader1.ReadUInt64();
+                                        using var configStream = new MemoryStream(configBuffer, false);
+                                        using var configReader = new BinaryReader(configStream);
+                                        rtcCount = configReader.ReadUInt64();
 
                                         // Sensor layout and rate are detected once per file. Once
                                         // detectedMfamInfo is complete, later records skip the
@@ -1056,7 +1054,7 @@ namespace MagDataLib
                         } while (true);
                     }
 
-                    errorLog.WriteLine("End file " + path0);
+                    errorLog.WriteLine("End file " + pathName);
                 }
                 recordsImported = processedRecordsCount;
 
@@ -1065,7 +1063,7 @@ namespace MagDataLib
                 // PPS alignment runs once after all files, only when at least one GPS or tie-in
                 // record was seen in any of them. It uses iSurveyId as it stands after the last
                 // dataset header.
-                if (gpsCountInFile > 0)
+                if (gpsRecordCount > 0)
                 {
                     //hack -it would be better to only set PPS times on the files which are modified...
                     errorLog.WriteLine("Setting PPS alignments.");
@@ -1088,12 +1086,12 @@ namespace MagDataLib
                     errorLog.WriteLine("No errors found.");
                 // When no file held a GPS record, the import still completes but is reported as a
                 // condition to review.
-                if (gpsCountInFile == 0)
+                if (gpsRecordCount == 0)
                 {
                     bGpsMissingError = true;
                     errorLog.WriteLine("Import found no GPS records. ");
                 }
-                if (ppsCountInFile == 0)
+                if (ppsRecordCount == 0)
                 {
                     errorLog.WriteLine("Import included no GPS timing signals (PPS records).");
                 }

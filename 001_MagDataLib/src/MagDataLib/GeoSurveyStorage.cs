@@ -235,25 +235,25 @@ public partial class GeoSurveyStorage
 		projectCursor = null;
 
 		// now get the survey
-		SurveyStorage.Cursor settingsCursor = MakeSurveyCursor();
+		SurveyStorage.Cursor surveyCursor = MakeSurveyCursor();
 
-		if (settingsCursor == null) {
+		if (surveyCursor == null) {
 			return -1;
 		}
 
 		string sidString = "devkit";
 
-		if (!settingsCursor.QueryId(iSurveyId)) {
+		if (!surveyCursor.QueryId(iSurveyId)) {
 			return -1;
 		}
 
-		if (settingsCursor.MoveToNext())
+		if (surveyCursor.MoveToNext())
 		{
-			string name= settingsCursor.Name;
-			sidString = settingsCursor.Sid;
+			string name= surveyCursor.Name;
+			sidString = surveyCursor.Sid;
 		}
-		settingsCursor.Close();
-		settingsCursor = null;
+		surveyCursor.Close();
+		surveyCursor = null;
 
 		if (sidString == "")
 		{
@@ -678,29 +678,29 @@ lastLevel as ( with lasts as ( with summaries as ( select ppscount, countone, gp
 
 	private bool PpsTimesAlreadySet(int surveyId) {
 		bool alreadySet = false;
-		EventStorage.Cursor eventSettingsCursor = null;
+		EventStorage.Cursor eventCursor = null;
 
-		eventSettingsCursor = MakeEventCursor();
-		if (eventSettingsCursor == null) {
+		eventCursor = MakeEventCursor();
+		if (eventCursor == null) {
 			return false;
 		}
 
-		if (!eventSettingsCursor.QueryMaxEventInSurvey(surveyId)) {
-			eventSettingsCursor.Close();
+		if (!eventCursor.QueryMaxEventInSurvey(surveyId)) {
+			eventCursor.Close();
 			return false;
 		}
 
-		if (eventSettingsCursor.MoveToNext()) {
+		if (eventCursor.MoveToNext()) {
 			// The survey's latest event is compared against the GPS fix-up event that SetPpsTimes
 			// writes. A survey with no events counts as already set.
-			if (eventSettingsCursor.Code == AppEventTypes.GM_EVENT_SURVEY_FIXUP_GPS) {
+			if (eventCursor.Code == AppEventTypes.GM_EVENT_SURVEY_FIXUP_GPS) {
 				alreadySet = true;
 			}
 		} else {
 			alreadySet = true; // if there was no event in the survey, the pps times count as already set
 		}
 
-		eventSettingsCursor.Close();
+		eventCursor.Close();
 		return alreadySet;
 	}
 }
