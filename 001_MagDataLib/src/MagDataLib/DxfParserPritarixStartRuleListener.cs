@@ -29,10 +29,9 @@ namespace MagDataLib
         /// </summary>
         public override void EnterPolyline([NotNull] PolylineContext context)
         {
-            var p = context as IParseTree;
             DxfParserPritarixPolylineListener listener = new DxfParserPritarixPolylineListener();
             ParseTreeWalker w = new ParseTreeWalker();
-            w.Walk(listener, p);
+            w.Walk(listener, context);
             _countVertices += listener.CountVertices;
             CountPolylines += 1;
         }

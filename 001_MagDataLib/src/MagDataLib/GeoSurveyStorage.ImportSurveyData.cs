@@ -64,14 +64,12 @@ namespace MagDataLib
             int previousDatasetCount = 0;
             bool bNonMinorErrors = false;
             bool bGpsMissingError = false;
-            int importResult = 0;
 
             // The debug setting writes a text dump next to the first file instead. No log,
             // transaction or database rows are written.
             if (SettingsAndConfig.ImportMagDataSendsToDebugFile)
                 return DebugConvertMagArrowData(pathNames, pathNames[0] + ".txt", sourceType, iSurveyId, progressStartPercent, progressEndPercent, out recordsImported);
 
-            string path = Path.GetDirectoryName(pathNames[0]);
             string errorLogFullName = logFileName;
             bool errorLogAlreadyExisted = File.Exists(errorLogFullName);
             // The log is appended to, in UTF-8 without a byte order mark and with a 64 KB buffer.
@@ -268,8 +266,7 @@ namespace MagDataLib
                                             {
                                                 errorLog.Close();
                                                 transaction.Rollback();
-                                                importResult = -1;
-                                                return importResult;
+                                                return -1;
                                             }
                                         }
                                         // Only the first record of each file is checked.
@@ -331,7 +328,6 @@ namespace MagDataLib
                             // one leaves the read loop and ends the current file.
                             if (!readingFinished)
                             {
-                                readingFinished = false;
                                 break;  //unexpected data type--treat as if EOF
                             }
                             switch (type)
@@ -365,8 +361,7 @@ namespace MagDataLib
                                         errorHandler(new AppImportException(IMPORT_ERROR_INVALID_DATASET_HEADER, "Invalid or corrupt data file: dataset header is incorrect size."));
                                         errorLog.Close();
                                         transaction.Rollback();
-                                        importResult = -1;
-                                        return importResult;
+                                        return -1;
                                     }
                                     string projectName = null;
                                     {
@@ -423,8 +418,7 @@ namespace MagDataLib
                                             {
                                                 errorLog.Close();
                                                 transaction.Rollback();
-                                                importResult = -1;
-                                                return importResult;
+                                                return -1;
                                             }
                                         }
 
@@ -447,8 +441,7 @@ namespace MagDataLib
                                         errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot allocate ""projectCursor"""));
                                         errorLog.Close();
                                         transaction.Rollback();
-                                        importResult = -1;
-                                        return importResult;
+                                        return -1;
                                     }
 
                                     // Projects are matched by the name in the header. A missing
@@ -458,8 +451,7 @@ namespace MagDataLib
                                         errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot query with projectCursor"));
                                         errorLog.Close();
                                         transaction.Rollback();
-                                        importResult = -1;
-                                        return importResult;
+                                        return -1;
                                     }
                                     currentProjectId = -1;
                                     if (projectCursor.MoveToNext())
@@ -485,11 +477,9 @@ namespace MagDataLib
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot allocate ""surveyCursor"""));
                                             errorLog.Close();
                                             transaction.Rollback();
-                                            importResult = -1;
-                                            return importResult;
+                                            return -1;
                                         }
 
-                                        var tmpSurveyName = "";
                                         string sid = "";
 
                                         if (!surveyCursor.QueryId(iSurveyId))
@@ -497,12 +487,10 @@ namespace MagDataLib
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot query with surveyCursor"));
                                             errorLog.Close();
                                             transaction.Rollback();
-                                            importResult = -1;
-                                            return importResult;
+                                            return -1;
                                         }
                                         if (surveyCursor.MoveToNext())
                                         {
-                                            tmpSurveyName = surveyCursor.Name;
                                             sid = surveyCursor.Sid;
                                         }
                                         surveyCursor.Close();
@@ -523,8 +511,7 @@ namespace MagDataLib
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot allocate ""acquisitionCursor"""));
                                             errorLog.Close();
                                             transaction.Rollback();
-                                            importResult = -1;
-                                            return importResult;
+                                            return -1;
                                         }
 
                                         if (!surveyCursor.QueryStringId(currentProjectId, surveyName))
@@ -532,12 +519,10 @@ namespace MagDataLib
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot query with acquisitionCursor"));
                                             errorLog.Close();
                                             transaction.Rollback();
-                                            importResult = -1;
-                                            return importResult;
+                                            return -1;
                                         }
                                         if (surveyCursor.MoveToNext())
                                         {
-                                            _ = surveyCursor.Name;
                                             iSurveyId = (int)surveyCursor.RowId;
                                         }
                                         surveyCursor.Close();
@@ -583,8 +568,7 @@ namespace MagDataLib
                                             errorLog.Close();
                                             errorHandler(new AppImportException(IMPORT_ERROR_RESOURCE, $@"Internal resource error: cannot allocate ""datasetCursor"""));
                                             transaction.Rollback();
-                                            importResult = -1;
-                                            return importResult;
+                                            return -1;
                                         }
                                         // Datasets are matched by survey and by the dataset count
                                         // from the header, so an existing row is reused and no
@@ -786,8 +770,7 @@ namespace MagDataLib
                                             {
                                                 errorLog.Close();
                                                 transaction.Rollback();
-                                                importResult = -1;
-                                                return importResult;
+                                                return -1;
                                             }
                                         }
                                         else
@@ -796,8 +779,7 @@ namespace MagDataLib
                                             {
                                                 errorLog.Close();
                                                 transaction.Rollback();
-                                                importResult = -1;
-                                                return importResult;
+                                                return -1;
                                             }
                                         }
                                         break;
@@ -915,8 +897,7 @@ namespace MagDataLib
                                                             {
                                                                 errorLog.Close();
                                                                 transaction.Rollback();
-                                                                importResult = -1;
-                                                                return importResult;
+                                                                return -1;
                                                             }
                                                             break;
                                                         }
@@ -933,8 +914,7 @@ namespace MagDataLib
                                                                 {
                                                                     errorLog.Close();
                                                                     transaction.Rollback();
-                                                                    importResult = -1;
-                                                                    return importResult;
+                                                                    return -1;
                                                                 }
                                                                 break;
                                                             case MagDataTypes.SensorHz.TWO_KHZ:
@@ -952,8 +932,7 @@ namespace MagDataLib
                                                             {
                                                                 errorLog.Close();
                                                                 transaction.Rollback();
-                                                                importResult = -1;
-                                                                return importResult;
+                                                                return -1;
                                                             }
                                                             break;
                                                         }
@@ -969,8 +948,7 @@ namespace MagDataLib
                                                                 {
                                                                     errorLog.Close();
                                                                     transaction.Rollback();
-                                                                    importResult = -1;
-                                                                    return importResult;
+                                                                    return -1;
                                                                 }
                                                                 break;
 
@@ -987,8 +965,7 @@ namespace MagDataLib
                                                         {
                                                             errorLog.Close();
                                                             transaction.Rollback();
-                                                            importResult = -1;
-                                                            return importResult;
+                                                            return -1;
                                                         }
                                                         break;
                                                     default:
@@ -1003,8 +980,7 @@ namespace MagDataLib
                                                     {
                                                         errorLog.Close();
                                                         transaction.Rollback();
-                                                        importResult = -1;
-                                                        return importResult;
+                                                        return -1;
                                                     }
                                                 }
                                                 if (sourceType == MAGARROW_DUAL_1KHZ_SOURCE)
@@ -1016,8 +992,7 @@ namespace MagDataLib
                                                         {
                                                             errorLog.Close();
                                                             transaction.Rollback();
-                                                            importResult = -1;
-                                                            return importResult;
+                                                            return -1;
                                                         }
                                                     }
                                                     switch (detectedMfamInfo.mSensorHz)
@@ -1031,8 +1006,7 @@ namespace MagDataLib
                                                             {
                                                                 errorLog.Close();
                                                                 transaction.Rollback();
-                                                                importResult = -1;
-                                                                return importResult;
+                                                                return -1;
                                                             }
                                                             break;
                                                         case MagDataTypes.SensorHz.ONE_KHZ:
@@ -1074,8 +1048,7 @@ namespace MagDataLib
                         errorHandler(new AppImportException(IMPORT_ERROR_PPS_ALIGNMENT, "PPS records could not be aligned correctly. File import cannot be completed; report this error to Pritarix. "));
                         errorLog.Close();
                         transaction.Rollback();
-                        importResult = -1;
-                        return importResult;
+                        return -1;
                     }
                 }
 

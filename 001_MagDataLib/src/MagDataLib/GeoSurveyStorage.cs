@@ -115,7 +115,6 @@ public partial class GeoSurveyStorage
 					// through the ref keeps later files from repeating the update.
 					if (presumedCombined) {
 						mProjectStorage.UpdateProjectMagType(projectId, MAGARROW_DUAL_1KHZ_SOURCE);
-						presumedCombined = false;
 					}
 					presumedCombined = false;
 					break;
@@ -249,7 +248,6 @@ public partial class GeoSurveyStorage
 
 		if (surveyCursor.MoveToNext())
 		{
-			string name= surveyCursor.Name;
 			sidString = surveyCursor.Sid;
 		}
 		surveyCursor.Close();

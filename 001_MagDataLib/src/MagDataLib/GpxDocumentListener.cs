@@ -34,10 +34,9 @@ namespace MagDataLib
         /// </summary>
         public override void EnterRteElement([NotNull] RteElementContext context)
         {
-            var p = context as IParseTree;
             GpxRteListener listener = new GpxRteListener();
             ParseTreeWalker w = new ParseTreeWalker();
-            w.Walk(listener, p);
+            w.Walk(listener, context);
             _countRtePts += listener.CountRtePts;
             CountRtes += 1;
         }
@@ -46,10 +45,9 @@ namespace MagDataLib
         /// </summary>
         public override void EnterExtensionsElement([NotNull] ExtensionsElementContext context)
         {
-            var p = context as IParseTree;
             GpxExtensionListener listener = new GpxExtensionListener();
             ParseTreeWalker w = new ParseTreeWalker();
-            w.Walk(listener, p);
+            w.Walk(listener, context);
             mIsCartesian |= listener.mIsCartesian;
         }
 

@@ -21,10 +21,9 @@ namespace MagDataLib
         /// </summary>
         public override void EnterRtePtElement([NotNull] RtePtElementContext context)
         {
-            var p = context as IParseTree;
             GpxRtePtListener listener = new GpxRtePtListener();
             ParseTreeWalker w = new ParseTreeWalker();
-            w.Walk(listener, p);
+            w.Walk(listener, context);
             CountRtePts += 1;
         }
     }

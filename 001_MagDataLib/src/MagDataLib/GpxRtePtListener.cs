@@ -19,12 +19,11 @@ namespace MagDataLib
 
         public override void EnterAttribute([NotNull] AttributeContext context)
         {
-            var p = context as IParseTree;
             // A new listener per attribute keeps the lat or lon flag from one attribute from
             // carrying into the next.
             GpxRtePtAttributeListener listener = new GpxRtePtAttributeListener();
             ParseTreeWalker w = new ParseTreeWalker();
-            w.Walk(listener, p);
+            w.Walk(listener, context);
             if (listener.IsLat)
             {
                 Latitude = listener.DValue;
