@@ -7,7 +7,6 @@ using System.Windows.Interop;
 using System.Globalization;
 using Microsoft.Win32;
 using MagDataLib;
-using SurveyManagerWPF;
 
 namespace SurveyManagerWPF
 {
@@ -144,8 +143,6 @@ namespace SurveyManagerWPF
                     default: break;
                 }
             }
-
-            return;
         }
 
         private void btnOpenFile_Click2KHz(object sender, RoutedEventArgs e)
@@ -179,8 +176,6 @@ namespace SurveyManagerWPF
                     default: break;
                 }
             }
-
-            return;
         }
 
         private void btnOpenFile_ClickDualSensor(object sender, RoutedEventArgs e)

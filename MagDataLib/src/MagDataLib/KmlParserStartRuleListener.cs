@@ -79,7 +79,6 @@ namespace MagDataLib
         /// </summary>
         public override void EnterCoordinatesLine([NotNull] CoordinatesLineContext context)
         {
-            var fullText = context.GetText();
             // The children at indexes 0, 2 and 4 are read before the increment. If any of these
             // reads throws, the entry is not counted.
             var xValue = context.GetChild(0).GetText();

@@ -200,31 +200,31 @@ namespace MagDataLib
         /// Needs at least four entries. Columns 0, 1 and 2 hold left, forward and below, the same
         /// order FromGeometry4Points reads back, so a round trip keeps every value.
         /// </summary>
-        public static Geometry4Points ToGeometry4Points(MagSensorGeometry[] Geometries)
+        public static Geometry4Points ToGeometry4Points(MagSensorGeometry[] geometries)
         {
             var geo = new Geometry4Points();
 
             for (var i = 0; i < 4; i++)
             {
-                geo[i, 0] = Geometries[i].OffsetLeft;
-                geo[i, 1] = Geometries[i].OffsetForward;
-                geo[i, 2] = Geometries[i].OffsetBelow;
+                geo[i, 0] = geometries[i].OffsetLeft;
+                geo[i, 1] = geometries[i].OffsetForward;
+                geo[i, 2] = geometries[i].OffsetBelow;
             }
             return geo;
         }
 
         public static MagSensorGeometry[] FromGeometry4Points(Geometry4Points geometry4Points)
         {
-            var Geometries = new MagSensorGeometry[4];
+            var geometries = new MagSensorGeometry[4];
             for (var i = 0; i < 4; i++)
             {
-                Geometries[i] = new MagSensorGeometry();
-                Geometries[i].OffsetLeft = geometry4Points[i, 0];
-                Geometries[i].OffsetForward = geometry4Points[i, 1];
-                Geometries[i].OffsetBelow = geometry4Points[i, 2];
+                geometries[i] = new MagSensorGeometry();
+                geometries[i].OffsetLeft = geometry4Points[i, 0];
+                geometries[i].OffsetForward = geometry4Points[i, 1];
+                geometries[i].OffsetBelow = geometry4Points[i, 2];
             }
 
-            return Geometries;
+            return geometries;
         }
 
         public bool SaveNewProject(string newName)
