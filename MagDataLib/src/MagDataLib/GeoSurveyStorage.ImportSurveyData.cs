@@ -157,7 +157,7 @@ namespace MagDataLib
                     MagDataTypes.MfamInfo detectedMfamInfo = new MagDataTypes.MfamInfo { mSeparateOrCombinedSensors = MagDataTypes.SeparateOrCombinedSensors.IS_UNKNOWN };
 
                     // The first record of every file must be a dataset header.
-                    bool bExpectSurveyType = true;
+                    bool bExpectDatasetHeader = true;
 
                     using (var file = new BinaryReader(File.OpenRead(pathName)))
                     {
@@ -253,7 +253,7 @@ namespace MagDataLib
                                     //all expected data types--process them
 
 
-                                    if (bExpectSurveyType)
+                                    if (bExpectDatasetHeader)
                                     {
                                         //start - each new file; start of file or dataset header found...
                                         if (type != DATASET_HEADER_RECORD)
@@ -270,7 +270,7 @@ namespace MagDataLib
                                             }
                                         }
                                         // Only the first record of each file is checked.
-                                        bExpectSurveyType = false;
+                                        bExpectDatasetHeader = false;
                                     }
 
                                     // Size must cover at least its own 8-byte header and fit the
