@@ -371,11 +371,8 @@ namespace MagDataLib
                                         type = recordReader.ReadUInt32();
                                         size = recordReader.ReadInt32();
 
-#pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        var str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(NAME_FIELD_LENGTH));
-#pragma warning restore IDE0230 // Use UTF-8 string literal
                                         // The name ends at the first NUL, or fills all 16 bytes.
-                                        projectName = str.Split('\0')[0];
+                                        projectName = FixedText(recordReader, NAME_FIELD_LENGTH);
                                         recordReader.ReadBytes(NAME_FIELD_LENGTH);//survey name stored in the file is not used
 
                                         // The dataset count sits at bytes 40 to 43 and, with the
@@ -395,19 +392,10 @@ namespace MagDataLib
                                             previousDatasetCount = datasetCount;
                                         }
 
-#pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(TIME_STAMP_FIELD_LENGTH));//Start time for initial GPS measurement
-#pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetGpsStartTimeString = str.Split('\0')[0];
-#pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(TIME_STAMP_FIELD_LENGTH));//End time for initial GPS measurement
-#pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetGpsFinishTimeString = str.Split('\0')[0];
+                                        datasetGpsStartTimeString = FixedText(recordReader, TIME_STAMP_FIELD_LENGTH);//Start time for initial GPS measurement
+                                        datasetGpsFinishTimeString = FixedText(recordReader, TIME_STAMP_FIELD_LENGTH);//End time for initial GPS measurement
 
-#pragma warning disable IDE0230 // Use UTF-8 string literal
-                                        str = System.Text.Encoding.UTF8.GetString(bytes: recordReader.ReadBytes(APP_NAME_FIELD_LENGTH)); //MagArrow, Loki, etc.
-#pragma warning restore IDE0230 // Use UTF-8 string literal
-                                        datasetEmbeddedAppName = str.Split('\0')[0];
+                                        datasetEmbeddedAppName = FixedText(recordReader, APP_NAME_FIELD_LENGTH); //MagArrow, Loki, etc.
 
                                         // A mismatched application name aborts only when
                                         // errorHandler returns false; otherwise the header is used
